@@ -90,7 +90,7 @@ namespace FrontOfficeOrcaAdapter
                             {
                                 Name = new NameType() { Value = xmlHelpers.GetElement("n:Name", InputParameter, nsmgrConfig), 
                                                         required = true},
-                                Value = new ValueType() { Text = fieldValue, 
+                                Value = new CallingWCFWebServices.OrcaService.ValueType() { Text = fieldValue, 
                                                                 type = xmlHelpers.GetElement("n:Type", InputParameter, nsmgrConfig)}
                             };
                             i++;
