@@ -119,10 +119,10 @@ namespace FrontOfficeOrcaAdapter
                         // parameter; a returned name with no configured entry is ignored.
                         foreach (ParameterType returnedOutputParameter in outputParameters.Output.Parameter)
                         {
-                            if (returnedOutputParameter.Name.ToString() == xmlHelpers.GetElement("n:Name", outputParameter, nsmgrConfig))
+                            if (returnedOutputParameter.Name.Value == xmlHelpers.GetElement("n:Name", outputParameter, nsmgrConfig))
                             {
                                 // Set field value in Directa
-                                directa.SetRequestHeaderFieldValue(directaRequestId, xmlHelpers.GetElement("n:RequestFieldCode", outputParameter, nsmgrConfig), (string)returnedOutputParameter.Value.ToString());
+                                directa.SetRequestHeaderFieldValue(directaRequestId, xmlHelpers.GetElement("n:RequestFieldCode", outputParameter, nsmgrConfig), returnedOutputParameter.Value.Text);
                                 
                             }
                         }

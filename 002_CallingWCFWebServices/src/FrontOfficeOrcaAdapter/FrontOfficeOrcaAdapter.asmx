@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="FrontOfficeOrcaAdapter.asmx.cs" Class="FrontOfficeOrcaAdapter.FrontOfficeOrcaAdapter" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="FrontOfficeOrcaAdapterGenericELB.asmx.cs" Class="FrontOfficeOrcaAdapter.FrontOfficeOrcaAdapterGenericELB" %>

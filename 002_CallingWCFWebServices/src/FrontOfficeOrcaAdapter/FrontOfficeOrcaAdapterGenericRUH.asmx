@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="FrontOfficeOrcaAdapterGenericRUH.cs" Class="FrontOfficeOrcaAdapter.FrontOfficeOrcaAdapterGenericRUH" %>
