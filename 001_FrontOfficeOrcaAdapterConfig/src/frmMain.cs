@@ -106,6 +106,7 @@ namespace FrontOfficeOrcaAdapterConfig
 				// handler reads from this shared state.
 				aGlobalSetting.SetConfigXML(aConfigXML);
 				aGlobalSetting.SetConfigFile(configFile);
+				EventLogHelper.CreateEventSource();
 
 				frmSGFulfilmentHookConfig aSGFulfilmentHookConfig = new frmSGFulfilmentHookConfig();
 				System.Windows.Forms.Application.Run(aSGFulfilmentHookConfig);
