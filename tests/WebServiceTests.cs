@@ -91,6 +91,25 @@ namespace FrontOfficeOrcaAdapter.Tests
             Assert.Empty(inbound.SelectSingleNode("n:Request/n:RequestHeader/n:UserFields", ns).ChildNodes);
         }
 
+        [Fact]
+        public void ASettingsFileThatBreaksItsSchemaIsAFault()
+        {
+            string settings = Path.Combine(WebFolder, "xml", "RUHConfig.xml");
+            byte[] original = File.ReadAllBytes(settings);
+            try
+            {
+                File.WriteAllText(settings, File.ReadAllText(settings).Replace("<ParameterCount>1</ParameterCount>", "<ParameterCount>one</ParameterCount>"));
+
+                string fault = Fault(Call("FrontOfficeOrcaAdapterGenericRUH.asmx?ID=OPEN", ExternalSystemNs, "SubmitRequest", UpdateHook));
+
+                Assert.Contains("System.ApplicationException: XML does not match schema schemas\\FrontOfficeOrcaRUHConfig.xsd", fault);
+            }
+            finally
+            {
+                File.WriteAllBytes(settings, original);
+            }
+        }
+
         [Theory]
         [InlineData("FrontOfficeOrcaAdapterGenericRUH.asmx", "SubmitRequest", "Query string ID not found")]
         [InlineData("FrontOfficeOrcaAdapterGenericELB.asmx", "GetExternalListboxData", "Query string ID not found")]

@@ -29,8 +29,8 @@ namespace FrontOfficeOrcaAdapter
         }
 
         /// <summary>
-        /// Any schema errors are collected in validationError, but nothing here throws because of
-        /// them. Only malformed XML raises an exception from Read.
+        /// Schema errors are collected in validationError and thrown together once the whole node
+        /// has been read. Malformed XML raises an exception from Read.
         /// </summary>
         public void ValidateXml(string xsdSchemaFile, XmlNode xmlNode)
         {
@@ -73,6 +73,10 @@ namespace FrontOfficeOrcaAdapter
                 }
             }
 
+            if (validationError.Length > 0)
+            {
+                throw new ApplicationException("XML does not match schema " + xsdSchemaFile + ": " + validationError);
+            }
 
         }
 
