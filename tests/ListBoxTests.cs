@@ -9,15 +9,17 @@ namespace FrontOfficeOrcaAdapter.Tests
     /// </summary>
     public class ListBoxTests
     {
-        [Fact]
-        public void ColumnTemplateIsFilledFromTheResultRecordAttributes()
+        [Theory]
+        [InlineData("[First] [Last] ([First])", "Ann Lee (Ann)")]
+        [InlineData("[First] [Middle]", "Ann ")]
+        public void ColumnTemplateIsFilledFromTheResultRecordAttributes(string template, string expected)
         {
             XmlDocument record = new XmlDocument();
             record.LoadXml("<User First=\"Ann\" Last=\"Lee\" />");
 
-            string value = new FrontOfficeOrcaAdapterGenericELB().ParseELBValue(record.DocumentElement, null, "[First] [Last] ([First])");
+            string value = new FrontOfficeOrcaAdapterGenericELB().ParseELBValue(record.DocumentElement, null, template);
 
-            Assert.Equal("Ann Lee (Ann)", value);
+            Assert.Equal(expected, value);
         }
 
         [Theory]

@@ -96,14 +96,12 @@ public class helper
 
         try
         {
-            //Point to out file
-            outfile = System.IO.File.AppendText(LogPath);
-
-            //Write data out
-            outfile.WriteLine(LogText);
-            // If WriteLine throws, Close is skipped and the file handle stays open until
-            // finalization.
-            outfile.Close();
+            //Point to out file, closed also when the write fails
+            using (outfile = System.IO.File.AppendText(LogPath))
+            {
+                //Write data out
+                outfile.WriteLine(LogText);
+            }
 
         }
 

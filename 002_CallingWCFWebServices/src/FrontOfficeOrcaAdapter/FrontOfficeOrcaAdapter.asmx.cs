@@ -110,6 +110,7 @@ namespace FrontOfficeOrcaAdapter
                         xmlHelpers.GetElement("n:GridName", node, nsmgrConfig), 
                         xmlHelpers.GetElement("n:ProcessName", node, nsmgrConfig), 
                         inputParameters);
+                    orc.Close();
 
                     // Get output parameters from the config file.
                     XmlNodeList OutputParametersNodeList = node.SelectNodes("n:OutputParameters/n:Parameter", nsmgrConfig);

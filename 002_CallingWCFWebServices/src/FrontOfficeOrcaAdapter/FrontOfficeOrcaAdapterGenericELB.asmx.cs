@@ -93,6 +93,8 @@ namespace FrontOfficeOrcaAdapter
 				if (ListBoxID == xMlHelper.GetElement("n:Code", configNode, nsConfigMgr))
 				{
 					foundListBox = true;
+					paramCount = 0;
+					columns.Clear();
 					myNodes = configNode.SelectNodes("n:Columns/n:Column", nsConfigMgr);
 					foreach (XmlNode column_node in myNodes)
 					{
@@ -131,9 +133,8 @@ namespace FrontOfficeOrcaAdapter
 					xWriter.WriteEndElement();
 					xWriter.WriteStartElement("MessageInfo");
 					xWriter.WriteElementString("Version", "6.00");
-					// Local time is stamped with a "Z" suffix, so the value is only UTC when the
-					// server runs in UTC.
-					xWriter.WriteElementString("CreatedDateTime", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") + "Z");
+					// UTC time with a "Z" suffix.
+					xWriter.WriteElementString("CreatedDateTime", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + "Z");
 					xWriter.WriteElementString("DocumentType", "ExternalListboxInbound");
 					xWriter.WriteEndElement();
 					xWriter.WriteEndElement();
@@ -182,6 +183,7 @@ namespace FrontOfficeOrcaAdapter
 						ConfigurationManager.AppSettings["OrcaPassword"]);
 
 					output = esClient.executeProcess(xMlHelper.GetElement("n:GridName", configNode, nsConfigMgr), xMlHelper.GetElement("n:ProcessName", configNode, nsConfigMgr), inputParams);
+					esClient.Close();
 
 
 					// Only the first output parameter and its first XML node are read; an empty
@@ -311,23 +313,22 @@ namespace FrontOfficeOrcaAdapter
 		{
 			xmlHelper xMLHlpr = new xmlHelper();
 
-			bool readingString = true;
+			bool readingString = valueString.Length > 0;
 			int charPosition = 0;
 			string fieldName;
 			string returnString = valueString;
 			while (readingString)
 			{
-				// Scans the template one character at a time; an empty template throws here
-				// because Substring(0, 1) runs before the length check.
+				// Scans the template one character at a time; an empty template is returned as is.
 				if (valueString.Substring(charPosition, 1) == "[")
 				{
 					charPosition++;
 					// A "[" with no later "]" makes IndexOf return -1, so Substring gets a
 					// negative length and throws.
 					fieldName = valueString.Substring(charPosition, valueString.IndexOf("]", charPosition) - charPosition);
-					// Every occurrence of the token is replaced at once; a missing attribute on
-					// the result record throws NullReferenceException.
-					returnString = returnString.Replace("[" + fieldName + "]", resultRecord.Attributes[fieldName].Value.ToString());
+					// Every occurrence of the token is replaced at once; an attribute missing from
+					// the result record gives an empty value.
+					returnString = returnString.Replace("[" + fieldName + "]", resultRecord.Attributes[fieldName] == null ? "" : resultRecord.Attributes[fieldName].Value.ToString());
 				}
 				else
 				{

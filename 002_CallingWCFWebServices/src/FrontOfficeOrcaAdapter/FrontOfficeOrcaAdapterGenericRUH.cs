@@ -181,8 +181,7 @@ public class FrontOfficeOrcaAdapterGenericRUH : System.Web.Services.WebService
 
                 //  Prepare to call Orca web service
                 CallingWCFWebServices.OrcaService.ParametersType outputParam = new CallingWCFWebServices.OrcaService.ParametersType();
-                // A new client is created for each matching mapping. It is never closed in this
-                // method.
+                // A new client is created for each matching mapping and closed after its call.
                 CallingWCFWebServices.OrcaService.OrchestratorServiceClient client =
                                                 helper.CreateOrchestratorServiceClient(
                                                         System.Configuration.ConfigurationManager.AppSettings["OrcaURL"],
@@ -196,6 +195,7 @@ public class FrontOfficeOrcaAdapterGenericRUH : System.Web.Services.WebService
                 outputParam = client.executeProcess(clsXmlHelper.GetElement("n:GridName", node, configNsmgr), 
                                                      clsXmlHelper.GetElement("n:ProcessName", node, configNsmgr), 
                                                      inputParam);
+                client.Close();
 
 
                 //  Retrieve OutputParameters
@@ -260,8 +260,9 @@ public class FrontOfficeOrcaAdapterGenericRUH : System.Web.Services.WebService
                             //  Obtain the Orca results with its xpath and its NameSpace prefix parse
                             System.Xml.XmlNode updatedOrcaresults = element.SelectSingleNode(xPathResults, nsmgr2);
 
-                            // Get the Results node value respectively
-                            string results = CheckForDate(updatedOrcaresults.InnerText);
+                            // Get the Results node value respectively; a row without this node
+                            // gives an empty value, so its user field is left out
+                            string results = updatedOrcaresults == null ? "" : CheckForDate(updatedOrcaresults.InnerText);
 
                             //Add the mapped fields
                             variableUDF += getUDF(metaDataAtriumCoreCode, results);
@@ -286,9 +287,8 @@ public class FrontOfficeOrcaAdapterGenericRUH : System.Web.Services.WebService
             {
                 System.Xml.XmlDocument fXml = new System.Xml.XmlDocument();
 
-                // Local time carries a literal "Z" suffix, so the timestamp is labelled UTC
-                // without any conversion being done.
-                ArgList.AddParam("CreatedDateTime", "", System.DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") + "Z");
+                // UTC time with a "Z" suffix.
+                ArgList.AddParam("CreatedDateTime", "", System.DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + "Z");
 
                 ArgList.AddParam("RequestId", "", requestID.ToUpper());
                 ArgList.AddParam("Version", "", directaVersion);
