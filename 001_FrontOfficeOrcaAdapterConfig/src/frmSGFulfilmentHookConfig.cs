@@ -195,7 +195,7 @@ namespace FrontOfficeOrcaAdapterConfig
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Name = "frmSGFulfilmentHookConfig";
             this.Text = "Accelerator - BMC AO Adapter - Configuration";
-            this.Load += new System.EventHandler(this.frmMelravikSymantecSDTicketsConfig_Load);
+            this.Load += new System.EventHandler(this.frmSGFulfilmentHookConfig_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -204,7 +204,7 @@ namespace FrontOfficeOrcaAdapterConfig
         #endregion
         #region Event handlers
         //=======================
-        private void frmMelravikSymantecSDTicketsConfig_Load(object sender, System.EventArgs e)
+        private void frmSGFulfilmentHookConfig_Load(object sender, System.EventArgs e)
 		{
 			ConfigXmlData aConfigXmlData = new ConfigXmlData();
 

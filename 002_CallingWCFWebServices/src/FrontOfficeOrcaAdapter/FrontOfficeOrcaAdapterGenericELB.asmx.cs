@@ -34,7 +34,7 @@ namespace FrontOfficeOrcaAdapter
 		{
 			XmlDocument xReturnDoc = new XmlDocument();
 
-			helper helpTest = new helper();
+			helper clsHelper = new helper();
 			xmlHelper xMlHelper = new xmlHelper();
 			string ListBoxID = null;
 			bool foundListBox = false;
@@ -47,7 +47,7 @@ namespace FrontOfficeOrcaAdapter
 			// parameters independently of the SOAP message.
 			parametersDoc.LoadXml(parameters.OuterXml);
 
-			helpTest.writeTrace("Recieved Parameters", parameters.OuterXml);
+			clsHelper.writeTrace("Recieved Parameters", parameters.OuterXml);
 
 			XmlNamespaceManager nsmgr = new XmlNamespaceManager(parametersDoc.NameTable);
 			nsmgr.AddNamespace("n", "http://www.melravik.com/Schemas");
@@ -66,7 +66,7 @@ namespace FrontOfficeOrcaAdapter
 			{
 				throw new ApplicationException("Query string ID not found");
 			}
-			helpTest.writeTrace("Received ID", ListBoxID);
+			clsHelper.writeTrace("Received ID", ListBoxID);
 
 			xMLConfig = xMlHelper.GetXmlConfigFile(@"xml\ELBConfig.xml");
 
@@ -243,7 +243,7 @@ namespace FrontOfficeOrcaAdapter
 
 					xReturn.Load(ms);
 					xWriter.Close();
-					helpTest.writeTrace("Generated List Box XML", xReturn.OuterXml);
+					clsHelper.writeTrace("Generated List Box XML", xReturn.OuterXml);
 				}
 			}
 
