@@ -91,8 +91,7 @@ public static class X509CertificateTools
 	        {
                 // A copy is returned because every found instance, including the first one, is
                 // reset just below.
-                certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(
-                    (System.Security.Cryptography.X509Certificates.X509Certificate)certificates[0]);
+                certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(certificates[0]);
             }
             foreach (System.Security.Cryptography.X509Certificates.X509Certificate2 cert
                 in certificates)

@@ -40,7 +40,7 @@ namespace FrontOfficeOrcaAdapter
 
             XmlNamespaceManager nsmgr = new XmlNamespaceManager(xDoc.NameTable);
             nsmgr.AddNamespace("n", "http://www.melravik.com/Schemas");
-            XmlNode bXMLnode = (XmlNode)xDoc.SelectSingleNode("n:bXML", nsmgr);
+            XmlNode bXMLnode = xDoc.SelectSingleNode("n:bXML", nsmgr);
 
             // RequestType is upper-cased, so config RequestType values must be written in upper
             // case to match.
@@ -103,7 +103,7 @@ namespace FrontOfficeOrcaAdapter
                     {
                         return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
                     };
-                    ParametersType outputParameters = new ParametersType();
+                    ParametersType outputParameters;
                     OrchestratorServiceClient orc = helper.CreateOrchestratorServiceClient(ConfigurationManager.AppSettings["OrcaURL"], ConfigurationManager.AppSettings["OrcaUserId"], ConfigurationManager.AppSettings["OrcaPassword"]);
 
                     outputParameters = orc.executeProcess(

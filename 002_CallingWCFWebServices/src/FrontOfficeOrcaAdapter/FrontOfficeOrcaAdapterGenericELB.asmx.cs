@@ -32,8 +32,6 @@ namespace FrontOfficeOrcaAdapter
 		[WebMethod]
 		public System.Xml.XmlNode GetExternalListboxData(System.Xml.XmlNode parameters)
 		{
-			XmlDocument xReturnDoc = new XmlDocument();
-
 			helper clsHelper = new helper();
 			xmlHelper xMlHelper = new xmlHelper();
 			string ListBoxID = null;
@@ -175,9 +173,9 @@ namespace FrontOfficeOrcaAdapter
 					}
 
 
-					CallingWCFWebServices.OrcaService.ParametersType output = new CallingWCFWebServices.OrcaService.ParametersType();
+					CallingWCFWebServices.OrcaService.ParametersType output;
 
-					CallingWCFWebServices.OrcaService.OrchestratorServiceClient esClient = (CallingWCFWebServices.OrcaService.OrchestratorServiceClient)helper.CreateOrchestratorServiceClient(
+					CallingWCFWebServices.OrcaService.OrchestratorServiceClient esClient = helper.CreateOrchestratorServiceClient(
 						ConfigurationManager.AppSettings["OrcaURL"],
 						ConfigurationManager.AppSettings["OrcaUserId"],
 						ConfigurationManager.AppSettings["OrcaPassword"]);
@@ -328,7 +326,7 @@ namespace FrontOfficeOrcaAdapter
 					fieldName = valueString.Substring(charPosition, valueString.IndexOf("]", charPosition) - charPosition);
 					// Every occurrence of the token is replaced at once; an attribute missing from
 					// the result record gives an empty value.
-					returnString = returnString.Replace("[" + fieldName + "]", resultRecord.Attributes[fieldName] == null ? "" : resultRecord.Attributes[fieldName].Value.ToString());
+					returnString = returnString.Replace("[" + fieldName + "]", resultRecord.Attributes[fieldName] == null ? "" : resultRecord.Attributes[fieldName].Value);
 				}
 				else
 				{

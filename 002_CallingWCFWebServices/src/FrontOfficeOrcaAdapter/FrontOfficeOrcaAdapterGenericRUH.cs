@@ -180,7 +180,7 @@ public class FrontOfficeOrcaAdapterGenericRUH : System.Web.Services.WebService
 
 
                 //  Prepare to call Orca web service
-                CallingWCFWebServices.OrcaService.ParametersType outputParam = new CallingWCFWebServices.OrcaService.ParametersType();
+                CallingWCFWebServices.OrcaService.ParametersType outputParam;
                 // A new client is created for each matching mapping and closed after its call.
                 CallingWCFWebServices.OrcaService.OrchestratorServiceClient client =
                                                 helper.CreateOrchestratorServiceClient(
@@ -224,7 +224,7 @@ public class FrontOfficeOrcaAdapterGenericRUH : System.Web.Services.WebService
                 // IndexOutOfRange.
                 foreach (System.Xml.XmlNode ns in namespaceresults)
                 {
-                    string[] ary = ns.InnerText.ToString().Split(new char[] { '=' });
+                    string[] ary = ns.InnerText.Split(new char[] { '=' });
                     nsmgr2.AddNamespace(ary[0], ary[1].Replace("\"",""));
                 }
 
@@ -285,7 +285,7 @@ public class FrontOfficeOrcaAdapterGenericRUH : System.Web.Services.WebService
             //  Put arguments in an ArgumentList
             System.Xml.Xsl.XsltArgumentList ArgList = new System.Xml.Xsl.XsltArgumentList();
             {
-                System.Xml.XmlDocument fXml = new System.Xml.XmlDocument();
+                System.Xml.XmlDocument fXml;
 
                 // UTC time with a "Z" suffix.
                 ArgList.AddParam("CreatedDateTime", "", System.DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + "Z");
@@ -316,7 +316,7 @@ public class FrontOfficeOrcaAdapterGenericRUH : System.Web.Services.WebService
                 }
 
                 //  Trace the returned request
-                clsHelper.writeTrace("Transformed to Request Update Inbound", fXml.InnerXml.ToString());
+                clsHelper.writeTrace("Transformed to Request Update Inbound", fXml.InnerXml);
 
                 return fXml;
             }
