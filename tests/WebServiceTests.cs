@@ -19,7 +19,7 @@ namespace FrontOfficeOrcaAdapter.Tests
         const string BxmlNs = "http://www.melravik.com/Schemas";
 
         static readonly string WebFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-            "..", "..", "..", "..", "002_CallingWCFWebServices", "src", "FrontOfficeOrcaAdapter"));
+            "..", "..", "..", "..", "CallingWCFWebServices", "src", "FrontOfficeOrcaAdapter"));
 
         /// <summary>Posts one SOAP call and returns the SOAP body of the answer.</summary>
         static XmlElement Call(string page, string ns, string method, string parameters)

@@ -4,7 +4,7 @@
 # when the build or a test fails.
 set -u
 root=$(cd "$(dirname "$0")/.." && pwd)
-host="$root/002_CallingWCFWebServices/host.sh"
+host="$root/CallingWCFWebServices/host.sh"
 
 dotnet build "$root/tests/Tests.csproj" -nologo -v q || exit 1
 "$host" stop
